@@ -74,6 +74,7 @@ public class ValidatorTests
     {
         Assert.True("(202) 555-0143".IsPhoneNumber());
         Assert.False("555-0143".IsPhoneNumber());
+        Assert.False("2025550143-99".IsPhoneNumber());
         Assert.True("rep@example.com".IsEmailAddress());
         Assert.False("rep@example".IsEmailAddress());
     }

@@ -13,7 +13,7 @@ public class PhoneNumberValidator : IPhoneNumberValidator
     private static PhoneNumberValidator Instance { get; set; }
     public PhoneNumberValidator()
     {
-        expression = new Regex(@"^\(?([0-9]{3})\)?[-. ]?([0-9]{3})[-. ]?([0-9]{4})");
+        expression = new Regex(@"^\(?([0-9]{3})\)?[-. ]?([0-9]{3})[-. ]?([0-9]{4})$");
         Instance = this;
     }
 
