@@ -64,7 +64,7 @@ internal class FaxGateway: IFaxGateway
     return result;
   }
 
-  public async Task<Fax> ResendFaxByIdAsync(System.Guid? faxId)
+  public async Task<Fax> ResendFaxByIdAsync(Guid? faxId)
   {
     var adapter = await gateway.GetGatewayAdapterAsync();
     var uri = new Uri(adapter.RestClient.BaseAddress, $"faxes/resend/{faxId}");
@@ -80,7 +80,7 @@ internal class FaxGateway: IFaxGateway
   /// </summary>
   /// <param name="customerId">Unique identifier of a customer. Must map to Identity.Customer.Id </param>
   /// <returns>list of Fax attachments that have been sent for a customer.</returns>
-  public async Task<Fax[]> ListByCustomerIdAsync(System.Guid? customerId)
+  public async Task<Fax[]> ListByCustomerIdAsync(Guid? customerId)
   {
     var adapter = await gateway.GetGatewayAdapterAsync();
     var uri = new Uri(adapter.RestClient.BaseAddress, $"customers/{customerId}/faxes");
@@ -97,7 +97,7 @@ internal class FaxGateway: IFaxGateway
   /// </summary>
   /// <param name="repId">Unique identifier of a rep. Must map to Identity.Rep.Id </param>
   /// <returns>list of Fax attachments that have been sent for a rep.</returns>
-  public async Task<Fax[]> ListByRepIdAsync(System.Guid? repId)
+  public async Task<Fax[]> ListByRepIdAsync(Guid? repId)
   {
     var adapter = await gateway.GetGatewayAdapterAsync();
     var uri = new Uri(adapter.RestClient.BaseAddress, $"reps/{repId}/faxes");
@@ -114,7 +114,7 @@ internal class FaxGateway: IFaxGateway
   /// </summary>
   /// <param name="referralId">Unique identifier of a referral. Must map to Activities.Opportunity.Id </param>
   /// <returns>list of Fax attachments that have been sent for a referral.</returns>
-  public async Task<Fax[]> ListByReferralIdAsync(System.Guid? referralId)
+  public async Task<Fax[]> ListByReferralIdAsync(Guid? referralId)
   {
     var adapter = await gateway.GetGatewayAdapterAsync();
     var uri = new Uri(adapter.RestClient.BaseAddress, $"referrals/{referralId}/faxes");
