@@ -46,9 +46,9 @@ public class LetterRequestValidator : AbstractValidator<LetterRequest>
 
     private static bool HasRequiredVariable(LetterRequest model, string variableName)
     {
-        var variable = model.TemplateType.Variables.Where(x => x.IsRequired).FirstOrDefault(x => x.Name.Equals(variableName))?.Code;
+        var variableCode = model.TemplateType.Variables.Where(x => x.IsRequired).FirstOrDefault(x => x.Name.Equals(variableName))?.Code;
 
-        if (variable != null && !model.Variables.ContainsKey(variable))
+        if (variableCode != null && !model.Variables.ContainsKey(variableCode))
         {
             return false;
         }
